@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds no members; all of its behaviour comes from BaseControlInformer.
+/// </summary>
+public class SettingsControl : BaseControlInformer {
+
+
+}
