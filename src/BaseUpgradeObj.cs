@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class BaseUpgradeObj : MonoBehaviour {
+    public int level = 1;
+}
