@@ -28,7 +28,7 @@ public class GameObject {
     /// <summary>An inactive object gets no messages.</summary>
     public void SendMessage(string method) {
         if (!activeSelf) return;
-        foreach (var c in components.ToArray())
+        foreach (var c in components)
             c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(c, null);
     }
 }
